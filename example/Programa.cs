@@ -32,7 +32,9 @@ public static class Programa
 		return coche;
 	}
 
-	// Tokens Name=value set an axis, any other token is a held button.
+	// A token velocidad=value sets the body's speed in metres per second, which stays until set
+	// again, as no physics runs here; other tokens Name=value set an axis, any other token is a
+	// held button.
 	public static void Paso(MovimientoCoche coche, string linea)
 	{
 		Input.ejes.Clear();
@@ -40,7 +42,11 @@ public static class Programa
 		foreach (string token in linea.Split(' ', StringSplitOptions.RemoveEmptyEntries))
 		{
 			string[] partes = token.Split('=');
-			if (partes.Length == 2)
+			if (partes[0] == "velocidad")
+			{
+				coche.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, float.Parse(partes[1], CultureInfo.InvariantCulture));
+			}
+			else if (partes.Length == 2)
 			{
 				Input.ejes[partes[0]] = float.Parse(partes[1], CultureInfo.InvariantCulture);
 			}

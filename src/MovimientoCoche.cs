@@ -151,7 +151,7 @@ public class MovimientoCoche : UnityEngine.MonoBehaviour
 					{
 						contadordesegundos -= UnityEngine.Time.deltaTime;
 						anguloGiroder = ((int)(anguloGiroder + (angulo * contadordesegundos * 1.35f)));
-						anguloGiroizq = ((int)(((int)(anguloGiroder * 1.2f))));
+						anguloGiroizq = ((int)(((int)(anguloGiroder * 1.1f))));
 						Volante.localEulerAngles = new UnityEngine.Vector3(0, 0, - anguloGiroder * 6.75f);
 					}
 					else
@@ -160,7 +160,7 @@ public class MovimientoCoche : UnityEngine.MonoBehaviour
 						{
 							contadordesegundos += UnityEngine.Time.deltaTime;
 							anguloGiroizq = ((int)(anguloGiroizq + (angulo * contadordesegundos * 1.35f)));
-							anguloGiroder = ((int)(((int)(anguloGiroizq * 1.2f))));
+							anguloGiroder = ((int)(((int)(anguloGiroizq * 1.1f))));
 							Volante.localEulerAngles = new UnityEngine.Vector3(0, 0, - anguloGiroizq * 6.75f);
 						}
 						else
@@ -177,9 +177,8 @@ public class MovimientoCoche : UnityEngine.MonoBehaviour
 		if (UnityEngine.Input.GetButton("ButtonA"))
 		{
 			AceleracionTotal = 80;
-			// Velocidad is derived from the torque, not the body's motion: 80 * 0.35 * 3.6 =
-			// 100.8, cast to 100.
-			Velocidad = ((int)(UnityEngine.Mathf.Abs(AceleracionTotal) * 0.35f * 3.6f));
+			// Velocidad is the body's speed in km/h: its metres per second times 3.6.
+			Velocidad = ((int)(UnityEngine.Mathf.Abs(((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.magnitude) * 3.6f));
 			Velocidad = ((int)(((int)(UnityEngine.Mathf.Round(Velocidad)))));
 		}
 		else
@@ -187,13 +186,13 @@ public class MovimientoCoche : UnityEngine.MonoBehaviour
 			if (UnityEngine.Input.GetButton("ButtonB"))
 			{
 				AceleracionTotal = - 80;
-				Velocidad = ((int)(UnityEngine.Mathf.Abs(AceleracionTotal) * 0.35f * 3.6f));
+				Velocidad = ((int)(UnityEngine.Mathf.Abs(((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.magnitude) * 3.6f));
 				Velocidad = ((int)(((int)(UnityEngine.Mathf.Round(Velocidad)))));
 			}
 			else
 			{
 				AceleracionTotal = 0;
-				Velocidad = ((int)(UnityEngine.Mathf.Abs(AceleracionTotal) * 0.35f * 3.6f));
+				Velocidad = ((int)(UnityEngine.Mathf.Abs(((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.magnitude) * 3.6f));
 				Velocidad = ((int)(((int)(UnityEngine.Mathf.Round(Velocidad)))));
 			}
 		}

@@ -58,15 +58,18 @@ public class PruebasCoche
 	public void AAvanzaBRetrocede()
 	{
 		MovimientoCoche coche = Programa.ConstruirCoche();
-		Programa.Paso(coche, "ButtonA");
+		Programa.Paso(coche, "velocidad=-10 ButtonA");
 		Motor(coche, 80, 0);
-		Assert.Equal(100, coche.Velocidad);
+		Assert.Equal(36, coche.Velocidad);
 		Programa.Paso(coche, "ButtonB");
 		Motor(coche, -80, 0);
 		Programa.Paso(coche, "ButtonA ButtonB");
 		Motor(coche, 80, 0);
 		Programa.Paso(coche, "");
 		Motor(coche, 0, 0);
+		Programa.Paso(coche, "velocidad=280 ButtonA");
+		Motor(coche, 0, 0);
+		Assert.Equal(1008, coche.Velocidad);
 	}
 
 	[Fact]
@@ -87,8 +90,8 @@ public class PruebasCoche
 		TextWriter consola = Console.Out;
 		StringWriter salida = new StringWriter();
 		Console.SetOut(salida);
-		Programa.Paso(Programa.ConstruirCoche(), "EjeX=1 EjeY=-1 ButtonA");
+		Programa.Paso(Programa.ConstruirCoche(), "EjeX=1 EjeY=-1 velocidad=10");
 		Console.SetOut(consola);
-		Assert.EndsWith("X: 1\n Y: -1\n Velocidad: 100" + Environment.NewLine, salida.ToString());
+		Assert.EndsWith("X: 1\n Y: -1\n Velocidad: 36" + Environment.NewLine, salida.ToString());
 	}
 }

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: it holds the values that the script sets and reads, and runs no
-// physics, input device or drawing. The host sets Input's axes and buttons for each step.
+// physics, input device or drawing. The host sets Input's axes and buttons for each step, and
+// the body's velocity that physics would give it.
 using System;
 using System.Collections.Generic;
 
@@ -64,6 +65,8 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public Vector3 centerOfMass;
+
+		public Vector3 velocity;
 	}
 
 	public class WheelCollider : Component
@@ -88,6 +91,11 @@ namespace UnityEngine
 			this.x = x;
 			this.y = y;
 			this.z = z;
+		}
+
+		public float magnitude
+		{
+			get { return (float)Math.Sqrt(x * x + y * y + z * z); }
 		}
 	}
 
