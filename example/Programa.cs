@@ -42,13 +42,17 @@ public static class Programa
 		foreach (string token in linea.Split(' ', StringSplitOptions.RemoveEmptyEntries))
 		{
 			string[] partes = token.Split('=');
-			if (partes[0] == "velocidad")
+			if (partes.Length == 2)
 			{
-				coche.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, float.Parse(partes[1], CultureInfo.InvariantCulture));
-			}
-			else if (partes.Length == 2)
-			{
-				Input.ejes[partes[0]] = float.Parse(partes[1], CultureInfo.InvariantCulture);
+				float valor = float.Parse(partes[1], CultureInfo.InvariantCulture);
+				if (partes[0] == "velocidad")
+				{
+					coche.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, valor);
+				}
+				else
+				{
+					Input.ejes[partes[0]] = valor;
+				}
 			}
 			else
 			{
