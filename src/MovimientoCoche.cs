@@ -58,7 +58,7 @@ public class MovimientoCoche : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		((UnityEngine.Component)((UnityEngine.Component)this).transform).GetComponent<UnityEngine.Rigidbody>().centerOfMass = new UnityEngine.Vector3(- 0.3f, - 0.5f, 0.2f);
+		transform.GetComponent<UnityEngine.Rigidbody>().centerOfMass = new UnityEngine.Vector3(- 0.3f, - 0.5f, 0.2f);
 	}
 
 	public virtual void FixedUpdate()
@@ -111,10 +111,10 @@ public class MovimientoCoche : UnityEngine.MonoBehaviour
 			if (!(contadordesegundos>=6))
 			{
 				contadordesegundos += (UnityEngine.Time.deltaTime * 1.75f);
-				anguloGiroder = ((int)(angulo * contadordesegundos));
+				anguloGiroder = (int)(angulo * contadordesegundos);
 				// The wheel on the inside of the turn gets 1.1 times the angle, e.g. 45 on the
 				// right gives 49 on the left after both int casts.
-				anguloGiroizq = ((int)(((int)(anguloGiroder * 1.1f))));
+				anguloGiroizq = (int)(anguloGiroder * 1.1f);
 				// The steering wheel model turns 6.75 times the wheel angle, so 45 degrees shows
 				// as -303.75 on Z.
 				Volante.localEulerAngles = new UnityEngine.Vector3(0, 0, - anguloGiroder * 6.75f);
@@ -131,8 +131,8 @@ public class MovimientoCoche : UnityEngine.MonoBehaviour
 				if (!(contadordesegundos>=6))
 				{
 					contadordesegundos += (UnityEngine.Time.deltaTime * 1.75f);
-					anguloGiroizq = ((int)(angulo * - contadordesegundos));
-					anguloGiroder = ((int)(((int)(anguloGiroizq * 1.1f))));
+					anguloGiroizq = (int)(angulo * - contadordesegundos);
+					anguloGiroder = (int)(anguloGiroizq * 1.1f);
 					Volante.localEulerAngles = new UnityEngine.Vector3(0, 0, - anguloGiroizq * 6.75f);
 				}
 				else
@@ -150,8 +150,8 @@ public class MovimientoCoche : UnityEngine.MonoBehaviour
 					if (anguloGiroder>2)
 					{
 						contadordesegundos -= UnityEngine.Time.deltaTime;
-						anguloGiroder = ((int)(anguloGiroder + (angulo * contadordesegundos * 1.35f)));
-						anguloGiroizq = ((int)(((int)(anguloGiroder * 1.1f))));
+						anguloGiroder = (int)(anguloGiroder + (angulo * contadordesegundos * 1.35f));
+						anguloGiroizq = (int)(anguloGiroder * 1.1f);
 						Volante.localEulerAngles = new UnityEngine.Vector3(0, 0, - anguloGiroder * 6.75f);
 					}
 					else
@@ -159,8 +159,8 @@ public class MovimientoCoche : UnityEngine.MonoBehaviour
 						if (anguloGiroizq<- 2)
 						{
 							contadordesegundos += UnityEngine.Time.deltaTime;
-							anguloGiroizq = ((int)(anguloGiroizq + (angulo * contadordesegundos * 1.35f)));
-							anguloGiroder = ((int)(((int)(anguloGiroizq * 1.1f))));
+							anguloGiroizq = (int)(anguloGiroizq + (angulo * contadordesegundos * 1.35f));
+							anguloGiroder = (int)(anguloGiroizq * 1.1f);
 							Volante.localEulerAngles = new UnityEngine.Vector3(0, 0, - anguloGiroizq * 6.75f);
 						}
 						else
@@ -178,22 +178,22 @@ public class MovimientoCoche : UnityEngine.MonoBehaviour
 		{
 			AceleracionTotal = 80;
 			// Velocidad is the body's speed in km/h: its metres per second times 3.6.
-			Velocidad = ((int)(UnityEngine.Mathf.Abs(((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.magnitude) * 3.6f));
-			Velocidad = ((int)(((int)(UnityEngine.Mathf.Round(Velocidad)))));
+			Velocidad = (int)(UnityEngine.Mathf.Abs(GetComponent<UnityEngine.Rigidbody>().velocity.magnitude) * 3.6f);
+			Velocidad = (int)UnityEngine.Mathf.Round(Velocidad);
 		}
 		else
 		{
 			if (UnityEngine.Input.GetButton("ButtonB"))
 			{
 				AceleracionTotal = - 80;
-				Velocidad = ((int)(UnityEngine.Mathf.Abs(((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.magnitude) * 3.6f));
-				Velocidad = ((int)(((int)(UnityEngine.Mathf.Round(Velocidad)))));
+				Velocidad = (int)(UnityEngine.Mathf.Abs(GetComponent<UnityEngine.Rigidbody>().velocity.magnitude) * 3.6f);
+				Velocidad = (int)UnityEngine.Mathf.Round(Velocidad);
 			}
 			else
 			{
 				AceleracionTotal = 0;
-				Velocidad = ((int)(UnityEngine.Mathf.Abs(((UnityEngine.Component)this).GetComponent<UnityEngine.Rigidbody>().velocity.magnitude) * 3.6f));
-				Velocidad = ((int)(((int)(UnityEngine.Mathf.Round(Velocidad)))));
+				Velocidad = (int)(UnityEngine.Mathf.Abs(GetComponent<UnityEngine.Rigidbody>().velocity.magnitude) * 3.6f);
+				Velocidad = (int)UnityEngine.Mathf.Round(Velocidad);
 			}
 		}
 		// freno still holds the previous step's value here, so torque is cut for one step after
